@@ -16,7 +16,7 @@ namespace SeatingChartMaker {
 			ShapeSize.Height = _Dim;
 			SetTopColor(Color.FromArgb(255, 245, 184, 115));
 			SetRightColor(Color.FromArgb(255, 245, 184, 115));
-			SetBottomColor(Color.FromArgb(255, 245, 184, 112));
+			SetBottomColor(Color.FromArgb(255, 245, 184, 115));
 			SetLeftColor(Color.FromArgb(255, 245, 184, 115));
 		}
 

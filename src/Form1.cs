@@ -24,7 +24,10 @@ namespace SeatingChartMaker {
 			Focus();
 		}
 		private void Form1_Resize(object sender, EventArgs e) {
-			UpdateTemplate();
+			// Under Mono the form autoscales inside InitializeComponent, so Resize can come before
+			// Form1_Load has made the formation.
+			if (userForm != null)
+				UpdateTemplate();
 		}
 		private void FileFontStyle_Click(object sender, EventArgs e) {
 			FontDialog FontDlg = new FontDialog();
@@ -46,9 +49,11 @@ namespace SeatingChartMaker {
 				int x = Convert.ToInt32(Back.Size.Width);
 				int y = Convert.ToInt32(Back.Size.Height);
 				Bitmap bmp = new Bitmap(x, y);
-				// DrawToBitmap renders the canvas with its child desks and labels, so the PNG
-				// includes them.
+				// Under Mono DrawToBitmap renders the canvas alone, so its child desks and labels
+				// are drawn after it at their places, back to front as on screen.
 				Back.DrawToBitmap(bmp, new Rectangle(0, 0, x, y));
+				for (int i = Back.Controls.Count - 1; i >= 0; i--)
+					Back.Controls[i].DrawToBitmap(bmp, Back.Controls[i].Bounds);
 				bmp.Save(SaveDlg.FileName, System.Drawing.Imaging.ImageFormat.Png);
 			}
 		}

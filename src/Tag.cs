@@ -25,7 +25,8 @@ namespace SeatingChartMaker {
 				// Suppressing Enter keeps the single-line box from beeping.
 				e.SuppressKeyPress = true;
 				Text = userTb.Text;
-				// Disposing the box can raise LostFocus too; the text is the same either way.
+				// Unhooked first: under Mono, disposing the focused box raises LostFocus again.
+				userTb.LostFocus -= Tb_LostFocus;
 				userTb.Dispose();
 				Show();
 			}
