@@ -5,13 +5,6 @@ using System.Windows.Forms;
 using Xunit;
 namespace SeatingChartMaker.Tests {
 	public class StudentTests {
-		static TextBox StartRename(Form1 form, Tag tag, string name) {
-			Ui.Raise(tag, "OnDoubleClick", EventArgs.Empty);
-			TextBox box = Ui.Canvas(form).Controls.OfType<TextBox>().Single();
-			box.Text = name;
-			return box;
-		}
-
 		[Fact]
 		public void AddStudentPutsNameInFontSizeAndRightClickDeletesIt() {
 			using (Form1 form = Ui.Shown()) {
@@ -30,28 +23,22 @@ namespace SeatingChartMaker.Tests {
 			}
 		}
 
-		[Fact]
-		public void RenameByEnterShowsNewName() {
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void RenameByEnterOrClickingCanvasShowsNewName(bool byEnter) {
 			using (Form1 form = Ui.Shown()) {
 				Ui.Menu(form, "AddStudent");
 				Tag tag = (Tag)Ui.Canvas(form).Controls[0];
-				TextBox box = StartRename(form, tag, "Alice");
+				Ui.Raise(tag, "OnDoubleClick", EventArgs.Empty);
+				TextBox box = Ui.Canvas(form).Controls.OfType<TextBox>().Single();
 				Assert.False(tag.Visible);
-				Ui.Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Return));
+				box.Text = "Alice";
+				if (byEnter)
+					Ui.Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Return));
+				else
+					Ui.Raise(Ui.Canvas(form), "OnClick", EventArgs.Empty);
 				Assert.Equal("Alice", tag.Text);
-				Assert.True(tag.Visible);
-				Assert.True(box.IsDisposed);
-			}
-		}
-
-		[Fact]
-		public void RenameByClickingCanvasShowsNewName() {
-			using (Form1 form = Ui.Shown()) {
-				Ui.Menu(form, "AddStudent");
-				Tag tag = (Tag)Ui.Canvas(form).Controls[0];
-				TextBox box = StartRename(form, tag, "Bob");
-				Ui.Raise(Ui.Canvas(form), "OnClick", EventArgs.Empty);
-				Assert.Equal("Bob", tag.Text);
 				Assert.True(tag.Visible);
 				Assert.True(box.IsDisposed);
 			}
