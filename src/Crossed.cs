@@ -21,18 +21,22 @@ namespace SeatingChartMaker {
 		}
 
 		public void SetTopColor (Color _Top) {
+			Top?.Dispose();
 			Top = new SolidBrush(_Top);
 		}
 
 		public void SetRightColor (Color _Right) {
+			Right?.Dispose();
 			Right = new SolidBrush(_Right);
 		}
 
 		public void SetBottomColor (Color _Bottom) {
+			Bottom?.Dispose();
 			Bottom = new SolidBrush(_Bottom);
 		}
 
 		public void SetLeftColor(Color _Left) {
+			Left?.Dispose();
 			Left = new SolidBrush(_Left);
 		}
 

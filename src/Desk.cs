@@ -143,7 +143,9 @@ namespace SeatingChartMaker {
 		// Local
 		private void UpdateIcon() {
 			// A new bitmap is needed because the size may have changed; drawing onto the old one
-			// would clip or leave stale pixels.
+			// would clip or leave stale pixels. The old one and its graphics are released first.
+			GFX.Dispose();
+			Image.Dispose();
 			Image = new Bitmap(Size.Width, Size.Height);
 			GFX = Graphics.FromImage(Image);
 			Icon.Draw(GFX);

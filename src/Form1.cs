@@ -55,6 +55,7 @@ namespace SeatingChartMaker {
 				for (int i = Back.Controls.Count - 1; i >= 0; i--)
 					Back.Controls[i].DrawToBitmap(bmp, Back.Controls[i].Bounds);
 				bmp.Save(SaveDlg.FileName, System.Drawing.Imaging.ImageFormat.Png);
+				bmp.Dispose();
 			}
 		}
 

@@ -53,6 +53,8 @@ namespace SeatingChartMaker{
 				newSize.Height = 1;
 			}
 
+			GFX.Dispose();
+			Back.Dispose();
 			Back = new Bitmap(newSize.Width, newSize.Height);
 			GFX = Graphics.FromImage(Back);
 		}

@@ -33,6 +33,7 @@ namespace SeatingChartMaker {
 		public virtual void Draw (Graphics gfx) {}
 
 		public virtual void SetColor(Color newColor) {
+			SolidBrushColor?.Dispose();
 			SolidBrushColor = new SolidBrush(newColor);
 		}
 	}
