@@ -46,8 +46,8 @@ namespace SeatingChartMaker {
 			SaveDlg.FileName = "*";
 			SaveDlg.DefaultExt = ".png";
 			if (SaveDlg.ShowDialog() == DialogResult.OK) {
-				int x = Convert.ToInt32(Back.Size.Width);
-				int y = Convert.ToInt32(Back.Size.Height);
+				int x = Back.Size.Width;
+				int y = Back.Size.Height;
 				Bitmap bmp = new Bitmap(x, y);
 				// Under Mono DrawToBitmap renders the canvas alone, so its child desks and labels
 				// are drawn after it at their places, back to front as on screen.

@@ -24,7 +24,7 @@ namespace SeatingChartMaker{
 		// Func
 		public void AddStudent(Tag newStudent) {
 			// Stored as a Label so font updates can treat it like any label.
-			Names.Add((Label)newStudent);
+			Names.Add(newStudent);
 		}
 		public void AddDesk(Desk newDesk) {
 			Desks.Add(newDesk);

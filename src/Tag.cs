@@ -14,13 +14,13 @@ namespace SeatingChartMaker {
 		private void Tb_LostFocus (object sender, EventArgs e) {
 			// Commits the text when the edit box loses focus, then removes the box and shows the
 			// label again.
-			TextBox userTb = (TextBox)(sender);
+			TextBox userTb = (TextBox)sender;
 			Text = userTb.Text;
 			userTb.Dispose();
 			Show();
 		}
 		private void EditedKeyDown(object sender, KeyEventArgs e) {
-			TextBox userTb = (TextBox)(sender);
+			TextBox userTb = (TextBox)sender;
 			if (e.KeyCode == Keys.Return) {
 				// Suppressing Enter keeps the single-line box from beeping.
 				e.SuppressKeyPress = true;
