@@ -84,7 +84,7 @@ namespace SeatingChartMaker{
 			}
 		}
 
-		public void UpdateFontFamily (FontFamily newFS) {
+		public void UpdateFontFamily (FontFamily newFamily) {
 			for (int i = Names.Count, j = 0; j < i; j++) {
 				if (Names[j].IsDisposed) {
 					Names.RemoveAt(j);
@@ -92,7 +92,7 @@ namespace SeatingChartMaker{
 					j--;
 				} else {
 					// Only the family changes; the current size is kept.
-					Names[j].Font = new Font(newFS, Names[j].Font.Size);
+					Names[j].Font = new Font(newFamily, Names[j].Font.Size);
 				}
 			}
 		}
