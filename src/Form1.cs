@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace SeatingChartMaker {
 	public partial class Form1 : Form {
 		// Var
-		Formation userForm;
+		Formation userFormation;
 		Font userFont;
 
 		// Init
@@ -14,7 +14,7 @@ namespace SeatingChartMaker {
 
 		// Event
 		private void Form1_Load(object sender, EventArgs e) {
-			userForm = new Formation(Back.Size);
+			userFormation = new Formation(Back.Size);
 			userFont = new Font("Microsoft Sans Serif", 8F);
 			UpdateTemplate();
 		}
@@ -26,7 +26,7 @@ namespace SeatingChartMaker {
 		private void Form1_Resize(object sender, EventArgs e) {
 			// Under Mono the form autoscales inside InitializeComponent, so Resize can come before
 			// Form1_Load has made the formation.
-			if (userForm != null)
+			if (userFormation != null)
 				UpdateTemplate();
 		}
 		private void FileFontStyle_Click(object sender, EventArgs e) {
@@ -35,7 +35,7 @@ namespace SeatingChartMaker {
 				userFont = FontDlg.Font;
 				// Only the family is applied; the size chosen in the dialog is ignored in favour
 				// of FontCounter.
-				userForm.UpdateFontFamily(userFont.FontFamily);
+				userFormation.UpdateFontFamily(userFont.FontFamily);
 			}
 		}
 
@@ -72,7 +72,7 @@ namespace SeatingChartMaker {
 			newStudent.Text = "Student";
 			newStudent.BackColor = Color.Transparent;
 			newStudent.BringToFront();
-			userForm.AddStudent(newStudent);
+			userFormation.AddStudent(newStudent);
 		}
 
 		private void AddRectangle_Click(object sender, EventArgs e) {
@@ -90,25 +90,25 @@ namespace SeatingChartMaker {
 
 		private void AddNewDesk(Desk newDesk) {
 			// Registered with the formation before being shown so later resize passes include it.
-			userForm.AddDesk(newDesk);
+			userFormation.AddDesk(newDesk);
 			Back.Controls.Add(newDesk);
 			UpdateTemplate();
 		}
 
 		// Func
 		private void UpdateTemplate() {
-			userForm.UpdateBitmap(Back.Size);
-			userForm.Update();
-			Back.Image = userForm.Back;
+			userFormation.UpdateBitmap(Back.Size);
+			userFormation.Update();
+			Back.Image = userFormation.Back;
 		}
 
 		private void DeskCounter_ValueChanged(object sender, EventArgs e) {
-			userForm.UpdateDeskSize((int)DeskCounter.Value);
+			userFormation.UpdateDeskSize((int)DeskCounter.Value);
 			UpdateTemplate();
 		}
 
 		private void FontCounter_ValueChanged(object sender, EventArgs e) {
-			userForm.UpdateFontSize((int)FontCounter.Value);
+			userFormation.UpdateFontSize((int)FontCounter.Value);
 			UpdateTemplate();
 		}
 	}
